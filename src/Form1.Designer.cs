@@ -116,6 +116,7 @@ namespace TubePost
 			// 
 			this.AddDestinationField.Name = "AddDestinationField";
 			this.AddDestinationField.Size = new System.Drawing.Size(100, 25);
+			this.AddDestinationField.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
 			this.AddDestinationField.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AddDestinationField_KeyPress);
 			// 
 			// AddDestinationButton

@@ -139,9 +139,8 @@ namespace TubePost
 			}
 			foreach (string destination in Destinations.Items)
 			{
-				// The comparison is exact and case-sensitive, so names differing only in case both
-				// get added.
-				if (destination == AddDestinationField.Text)
+				// Computer names are not case-sensitive, so names differing only in case are the same.
+				if (string.Equals(destination, AddDestinationField.Text, StringComparison.OrdinalIgnoreCase))
 				{
 					System.Windows.Forms.MessageBox.Show("Already in addressbook.");
 					return;
@@ -154,10 +153,10 @@ namespace TubePost
 
 		private void DeleteDestinationButton_Click(object sender, EventArgs e)
 		{
-			// Each pass removes one selected item; the loop ends when no selection remains.
-			while(Destinations.SelectedItems.Count > 0)
+			// The selection is copied first, since removing an item may clear the whole selection.
+			foreach (object destination in new System.Collections.ArrayList(Destinations.SelectedItems))
 			{
-				Destinations.Items.Remove(Destinations.SelectedItem);
+				Destinations.Items.Remove(destination);
 			}
 		}
 

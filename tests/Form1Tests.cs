@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -74,6 +75,67 @@ namespace TubePost.Tests
 			Assert.Equal(expected, File.ReadAllLines("addressbook.txt"));
 			using (Form1 form = OpenForm())
 				Assert.Equal(expected, Names(form));
+		}
+
+		[Fact]
+		public void AddByButtonAndByEnter()
+		{
+			using (Form1 form = OpenForm())
+			{
+				ToolStripTextBox field = (ToolStripTextBox)Item(form, "AddDestinationField");
+				Assert.Equal(100, field.Width);
+
+				field.Text = "pc-b";
+				Item(form, "AddDestinationButton").PerformClick();
+				Assert.Equal("", field.Text);
+
+				field.Text = "pc-a";
+				typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(field.TextBox, new object[] { new KeyPressEventArgs('\r') });
+				Assert.Equal("", field.Text);
+				Assert.Equal(new[] { "127.0.0.1", "localhost", "pc-a", "pc-b" }, Names(form));
+			}
+		}
+
+		[Fact]
+		public void AddRefusesAnEmptyFieldAndANameListedInOtherCase()
+		{
+			using (Form1 form = OpenForm())
+			using (Timer closer = new Timer { Interval = 50 })
+			{
+				// Closes each message box that Add shows, and counts them.
+				int boxes = 0;
+				closer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToArray())
+					{
+						boxes++;
+						open.Close();
+					}
+				};
+				closer.Start();
+				ToolStripItem field = Item(form, "AddDestinationField");
+				foreach (string name in new[] { "", "LocalHost" })
+				{
+					field.Text = name;
+					Item(form, "AddDestinationButton").PerformClick();
+				}
+				Assert.Equal(2, boxes);
+				Assert.Equal(new[] { "127.0.0.1", "localhost" }, Names(form));
+			}
+		}
+
+		[Fact]
+		public void DeleteRemovesEverySelectedName()
+		{
+			File.WriteAllLines("addressbook.txt", new[] { "pc-1", "pc-2", "pc-3", "pc-4" });
+			using (Form1 form = OpenForm())
+			{
+				Destinations(form).SetSelected(0, true);
+				Destinations(form).SetSelected(2, true);
+				Item(form, "DeleteDestinationButton").PerformClick();
+				Assert.Equal(new[] { "pc-2", "pc-4" }, Names(form));
+			}
 		}
 	}
 }
