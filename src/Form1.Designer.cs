@@ -88,6 +88,7 @@ namespace TubePost
 						this.HideLogButton,
 						this.ErrorFoundLabel});
 			this.toolStrip1.Location = new System.Drawing.Point(0, 168);
+			this.toolStrip1.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.toolStrip1.Name = "toolStrip1";
 			this.toolStrip1.Size = new System.Drawing.Size(472, 25);
 			this.toolStrip1.TabIndex = 3;

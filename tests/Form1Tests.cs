@@ -137,5 +137,51 @@ namespace TubePost.Tests
 				Assert.Equal(new[] { "pc-2", "pc-4" }, Names(form));
 			}
 		}
+
+		/// <summary>
+		/// Sends to the names, through stubs/msg on PATH.
+		/// </summary>
+		static void Send(Form1 form, string message, params string[] names)
+		{
+			form.Controls["MessageBox"].Text = message;
+			foreach (string name in names)
+				Destinations(form).SelectedItems.Add(name);
+			Item(form, "SendButton").PerformClick();
+		}
+
+		[Fact]
+		public void SendRunsMsgForEachSelectedNameAndLogsEachResult()
+		{
+			// A quote, a backslash before a quote and a trailing backslash must arrive as typed.
+			string message = @"say ""hi"" a\""b end\";
+			File.WriteAllLines("addressbook.txt", new[] { "localhost", "127.0.0.1", "pc-unknown", "pc-unsent" });
+			using (Form1 form = OpenForm())
+			{
+				Send(form, message, "localhost", "127.0.0.1", "pc-unknown");
+				Assert.Equal(new[] { "127.0.0.1: " + message, "localhost: " + message }, File.ReadAllLines("msg-inbox.txt"));
+				Assert.Equal(">>> 127.0.0.1... done\n>>> localhost... done\n>>> pc-unknown... an error has occured >>>\n"
+					+ "msg: can't reach server pc-unknown\n", form.Controls["CommandLineLog"].Text);
+				Assert.True(Item(form, "ErrorFoundLabel").Visible);
+				Assert.True(Item(form, "HideLogButton").Visible);
+			}
+		}
+
+		[Fact]
+		public void HideLogHidesLogAndErrorThenShowLogShowsLog()
+		{
+			File.WriteAllLines("addressbook.txt", new[] { "pc-unknown" });
+			using (Form1 form = OpenForm())
+			{
+				Send(form, "hello", "pc-unknown");
+				ToolStripItem hideLog = Item(form, "HideLogButton");
+				hideLog.PerformClick();
+				Assert.False(form.Controls["CommandLineLog"].Visible);
+				Assert.False(Item(form, "ErrorFoundLabel").Visible);
+				Assert.Equal("Show log", hideLog.Text);
+				hideLog.PerformClick();
+				Assert.True(form.Controls["CommandLineLog"].Visible);
+				Assert.Equal("Hide log", hideLog.Text);
+			}
+		}
 	}
 }
