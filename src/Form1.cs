@@ -93,9 +93,17 @@ namespace TubePost
 			myCommandInfo.RedirectStandardError = true;
 			myCommandInfo.CreateNoWindow = true;
 			myCommand.StartInfo = myCommandInfo;
-			myCommand.Start();
-			// Success is judged only by whether anything was written to standard error.
-			result = myCommand.StandardError.ReadToEnd();
+			try
+			{
+				myCommand.Start();
+				// Success is judged only by whether anything was written to standard error.
+				result = myCommand.StandardError.ReadToEnd();
+			}
+			catch (System.ComponentModel.Win32Exception exception)
+			{
+				// The program could not be started at all, e.g. it is missing.
+				result = exception.Message + "\n";
+			}
 			myCommand.Close();
 			if (result != "")
 			{

@@ -163,6 +163,21 @@ namespace TubePost.Tests
 					+ "msg: can't reach server pc-unknown\n", form.Controls["CommandLineLog"].Text);
 				Assert.True(Item(form, "ErrorFoundLabel").Visible);
 				Assert.True(Item(form, "HideLogButton").Visible);
+
+				// Where msg can't be started, each name logs an error and Send is ready again.
+				string path = Environment.GetEnvironmentVariable("PATH");
+				Environment.SetEnvironmentVariable("PATH", Environment.CurrentDirectory);
+				try
+				{
+					Item(form, "SendButton").PerformClick();
+				}
+				finally
+				{
+					Environment.SetEnvironmentVariable("PATH", path);
+				}
+				Assert.Equal(4, ((RichTextBox)form.Controls["CommandLineLog"]).Lines.Count(line => line.EndsWith("an error has occured >>>")));
+				Assert.True(Item(form, "SendButton").Visible);
+				Assert.False(Item(form, "SendingProgress").Visible);
 			}
 		}
 
