@@ -104,7 +104,7 @@ namespace TubePost
 			this.SendButton.Name = "SendButton";
 			this.SendButton.Size = new System.Drawing.Size(39, 22);
 			this.SendButton.Text = "Send";
-			this.SendButton.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.SendButton.Click += new System.EventHandler(this.SendButton_Click);
 			// 
 			// SendingProgress
 			// 

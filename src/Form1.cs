@@ -117,7 +117,7 @@ namespace TubePost
 			}
 		}
 
-		private void toolStripButton1_Click(object sender, EventArgs e)
+		private void SendButton_Click(object sender, EventArgs e)
 		{
 			SendButton.Visible = false;
 			SendingProgress.Visible = true;
