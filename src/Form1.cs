@@ -73,7 +73,7 @@ namespace TubePost
 			return sanitized.ToString();
 		}
 
-		void sendThroughNetSend(string to, string message)
+		void SendThroughMsg(string to, string message)
 		{
 			const string program = "msg";
 			// The message is wrapped in quotes, so EscapeQuoted must keep any inner quote from
@@ -130,7 +130,7 @@ namespace TubePost
 			string toSend = MessageBox.Text;
 			foreach (string destination in Destinations.SelectedItems)
 			{
-				sendThroughNetSend(destination, toSend);
+				SendThroughMsg(destination, toSend);
 				SendingProgress.Value++;
 			}
 			SendingProgress.Visible = false;
